@@ -14,18 +14,17 @@ namespace ConsoleApp1
             // CreateData assigns it.
             CreateData();
 
-            // The query is deferred, so it re-reads _Data on each enumeration, here twice. Inside
-            // the lambdas, _Data is the DataRow parameter, not the static table. The match ignores
-            // case, so "Smith" rows pass; with this data that is John and Able.
+            // The query is deferred, so it re-reads _Data on each enumeration, here twice. The match
+            // ignores case, so "Smith" rows pass; with this data that is John and Able.
             var _SomeData = _Data.AsEnumerable()
-                .Where(_Data =>
-                    _Data.Field<string>("Last").Equals("smith", StringComparison.OrdinalIgnoreCase))
-                .Select(_Data =>
+                .Where(row =>
+                    row.Field<string>("Last").Equals("smith", StringComparison.OrdinalIgnoreCase))
+                .Select(row =>
                 new
                 {
-                    First = _Data.Field<string>("First"),
-                    Last = _Data.Field<string>("Last"),
-                    Dob = _Data.Field<DateTime>("Dob")
+                    First = row.Field<string>("First"),
+                    Last = row.Field<string>("Last"),
+                    Dob = row.Field<DateTime>("Dob")
                 });
 
             foreach (var _Row in _SomeData)
