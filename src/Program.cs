@@ -16,7 +16,7 @@ namespace ConsoleApp1
 
             // The query is deferred, so it re-reads _Data on each enumeration, here twice. The match
             // ignores case, so "Smith" rows pass; with this data that is John and Able.
-            var _SomeData = _Data.AsEnumerable()
+            var _Smiths = _Data.AsEnumerable()
                 .Where(row =>
                     row.Field<string>("Last").Equals("smith", StringComparison.OrdinalIgnoreCase))
                 .Select(row =>
@@ -27,7 +27,7 @@ namespace ConsoleApp1
                     Dob = row.Field<DateTime>("Dob")
                 });
 
-            foreach (var _Row in _SomeData)
+            foreach (var _Row in _Smiths)
             {
                 // In "MM/dd/yyyy", the "/" becomes the current culture's date separator.
                 Console.WriteLine(string.Format("First: {0} Last: {1} Date of Birth: {2}", 
@@ -40,7 +40,7 @@ namespace ConsoleApp1
 
             // DateTime equality compares exact ticks. This only matches because the stored dates
             // carry no time part, so only John Smith (01/01/1952) prints.
-            foreach (var item in _SomeData.Where(i => i.Dob == new DateTime(1952, 1, 1)))
+            foreach (var item in _Smiths.Where(i => i.Dob == new DateTime(1952, 1, 1)))
             {
                 Console.WriteLine(string.Format("First: {0} Last: {1} Date of Birth: {2}", 
                     item.First, item.Last, item.Dob.ToString("MM/dd/yyyy")));
